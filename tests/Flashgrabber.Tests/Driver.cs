@@ -14,8 +14,8 @@ using Xunit;
 namespace Flashgrabber.Tests
 {
     /// <summary>
-    /// Drives the program's forms as a user would: a timer takes one step a tick inside the
-    /// message loop (Application.Run, ShowDialog) that the program itself runs.
+    /// Drives the program's forms as a user would: each step runs inside the message loop
+    /// (Application.Run, ShowDialog) that the program itself runs.
     /// </summary>
     static class Driver
     {

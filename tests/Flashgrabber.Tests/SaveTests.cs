@@ -14,13 +14,18 @@ namespace Flashgrabber.Tests
             return Directory.GetFiles(Driver.Target).Select(Path.GetFileName).OrderBy(name => name).ToArray();
         }
 
-        [Fact]
-        public void SaveSelectedCopiesEachChosenVideoAndCountsTheTrialDown()
+        static void ThreeVideos()
         {
             Driver.Reset();
             Driver.CacheFile("a.flv", "FLV", 1000);
             Driver.CacheFile("b.flv", "FLV", 2000);
             Driver.CacheFile("c.flv", "FLV", 3000);
+        }
+
+        [Fact]
+        public void SaveSelectedCopiesEachChosenVideoAndCountsTheTrialDown()
+        {
+            ThreeVideos();
 
             Driver.RunMain(
                 form =>
@@ -40,10 +45,7 @@ namespace Flashgrabber.Tests
         [Fact]
         public void SaveAllAsksAfterACancelWhetherToStop()
         {
-            Driver.Reset();
-            Driver.CacheFile("a.flv", "FLV", 1000);
-            Driver.CacheFile("b.flv", "FLV", 2000);
-            Driver.CacheFile("c.flv", "FLV", 3000);
+            ThreeVideos();
 
             Driver.RunMain(
                 form => Driver.Click(form, "buttonSaveAll"),
