@@ -48,7 +48,7 @@ namespace Flashgrabber.Tests
         /// <summary>
         /// Writes a cache file that starts with the given text and is filled up to size bytes.
         /// </summary>
-        public static string CacheFile(string name, string start, int size, DateTime created = default(DateTime))
+        public static void CacheFile(string name, string start, int size, DateTime created = default(DateTime))
         {
             string path = Path.Combine(Cache, name);
             byte[] bytes = new byte[size];
@@ -61,7 +61,6 @@ namespace Flashgrabber.Tests
                 File.SetCreationTime(path, created);
                 File.SetLastWriteTime(path, created);
             }
-            return path;
         }
 
         /// <summary>
@@ -195,7 +194,7 @@ namespace Flashgrabber.Tests
 
         public static void Click(object owner, string name)
         {
-            object control = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+            object control = Get<object>(owner, name);
             if (control is ToolStripItem)
                 ((ToolStripItem)control).PerformClick();
             else
