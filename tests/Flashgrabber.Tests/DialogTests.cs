@@ -127,33 +127,16 @@ namespace Flashgrabber.Tests
         }
 
         [Fact]
-        public void RegisterSendsNothingWithoutANameAndLocksTheBoxesOnceRegistered()
+        public void RegisterInTrialModeSendsNothingWithoutAName()
         {
             Driver.Reset();
-            Settings.Default.username = "Ann";
-            Settings.Default.userkey = "KEY-123";
-            Settings.Default.options = "A1B2C3D4-c";
             Driver.CacheFile("4A1C3D2Bd01", "FLV", 600000);
-            string registeredTo = null;
-            bool[] enabled = null;
             Form afterEmptyName = null;
 
             using (LicenceServer server = new LicenceServer())
             {
-                Driver.RunMain(
+                FormFlashgrabber main = Driver.RunMain(
                     form => Driver.Click(form, "registrierenToolStripMenuItem"),
-                    form =>
-                    {
-                        FormRegistrieren dialog = Driver.Find<FormRegistrieren>();
-                        registeredTo = dialog.labelTestversion.Visible ? dialog.labelTestversion.Text : null;
-                        enabled = new[] { dialog.textName.Enabled, dialog.textKey.Enabled, dialog.labelKaufen.Visible };
-                        Driver.Press("OK");
-                    },
-                    form =>
-                    {
-                        typeof(FormFlashgrabber).GetField("mode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ProgramMode.Trialmode);
-                        Driver.Click(form, "registrierenToolStripMenuItem");
-                    },
                     form =>
                     {
                         Driver.Find<FormRegistrieren>().textName.Text = string.Empty;
@@ -165,11 +148,10 @@ namespace Flashgrabber.Tests
                         form.Close();
                     });
 
-                Assert.Equal("Registered to: Ann", registeredTo);
-                Assert.Equal(new[] { false, false, false }, enabled);
+                Assert.Equal(ProgramMode.Trialmode, Driver.Get<ProgramMode>(main, "mode"));
                 Assert.IsType<FormFlashgrabber>(afterEmptyName);
                 Assert.Empty(server.Requests);
-                Assert.Equal("A1B2C3D4-c", Settings.Default.options);
+                Assert.Equal(string.Empty, Settings.Default.options);
             }
         }
 

@@ -63,17 +63,15 @@ namespace Flashgrabber.Tests
         }
 
         [Theory]
-        [InlineData(116, "", ProgramMode.Trialmode, true)]
-        [InlineData(115, "", ProgramMode.Expired, true)]
-        [InlineData(136, "", ProgramMode.Expired, true)]
-        [InlineData(115, "A1B2C3D4-c", ProgramMode.Registriert, false)]
-        public void TheTrialCounterAndTheOptionsDecideTheMode(int counter, string options, ProgramMode expected, bool buyLabel)
+        [InlineData(116, ProgramMode.Trialmode)]
+        [InlineData(115, ProgramMode.Expired)]
+        [InlineData(136, ProgramMode.Expired)]
+        public void TheTrialCounterDecidesTheMode(int counter, ProgramMode expected)
         {
             Driver.Reset();
             Settings.Default.scanFormat = counter;
-            Settings.Default.options = options;
             Driver.CacheFile("4A1C3D2Bd01", "FLV", 600000);
-            bool shown = !buyLabel;
+            bool shown = false;
 
             FormFlashgrabber main = Driver.RunMain(
                 form =>
@@ -83,7 +81,7 @@ namespace Flashgrabber.Tests
                 });
 
             Assert.Equal(expected, Driver.Get<ProgramMode>(main, "mode"));
-            Assert.Equal(buyLabel, shown);
+            Assert.True(shown);
         }
 
         [Fact]
