@@ -139,14 +139,17 @@ namespace Flashgrabber.Tests
                     form => Driver.Click(form, "registrierenToolStripMenuItem"),
                     form =>
                     {
-                        Driver.Find<FormRegistrieren>().textName.Text = string.Empty;
+                        FormRegistrieren dialog = Driver.Find<FormRegistrieren>();
+                        dialog.textName.Text = string.Empty;
+                        dialog.textKey.Text = "KEY-123";
                         Driver.Press("OK");
                     },
                     form =>
                     {
                         afterEmptyName = Driver.Top();
-                        form.Close();
-                    });
+                        afterEmptyName.Close();
+                    },
+                    form => form.Close());
 
                 Assert.Equal(ProgramMode.Trialmode, Driver.Get<ProgramMode>(main, "mode"));
                 Assert.IsType<FormFlashgrabber>(afterEmptyName);
