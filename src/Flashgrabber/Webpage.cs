@@ -53,9 +53,9 @@ namespace Flashgrabber
             catch (Exception e)
             {
                 Console.WriteLine("--> Fehler: " + e.Message);
+                message = e.Message;
             }
-            // Any failure gives null. The error is only written to the console, and message is not
-            // set.
+            // Any failure gives null. The error is written to the console and kept in message.
             return null;
         }
 
@@ -67,6 +67,7 @@ namespace Flashgrabber
             try
             {
                 this.url = url;
+                webResponse = null;
 
                 // Erstellung der Webanfrage:
                 webrequest = (HttpWebRequest)WebRequest.Create(url);
@@ -82,6 +83,9 @@ namespace Flashgrabber
             catch (Exception e)
             {
                 Console.WriteLine("--> Fehler: " + e.Message);
+                // A response whose data is no image is closed.
+                if (webResponse != null)
+                    webResponse.Close();
             }
             return null;
         }
@@ -102,8 +106,9 @@ namespace Flashgrabber
             try
             {
                 // GetResponse throws WebException on error status codes, so true means a non-error
-                // status. The body is never read.
+                // status. The body is never read, and the response is closed.
                 webResponse = (HttpWebResponse)webrequest.GetResponse();
+                webResponse.Close();
                 return true;
             }
             catch (Exception e)

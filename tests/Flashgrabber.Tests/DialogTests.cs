@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Flashgrabber.Properties;
 using Xunit;
@@ -123,6 +124,10 @@ namespace Flashgrabber.Tests
                 Assert.Equal("KEY-123", Settings.Default.userkey);
                 Assert.Equal(string.Empty, Settings.Default.options);
                 Assert.Equal(new[] { "GET " + ResourceString.homepage + "validate.php?user=Ann%20Example&key=KEY-123 agent: Ann Example|KEY-123" }, server.Requests);
+
+                Webpage page = new Webpage();
+                Task<bool> downloads = Task.Run(() => Enumerable.Range(0, 3).All(i => page.GetDownload(ResourceString.homepage)));
+                Assert.True(downloads.Wait(20000) && downloads.Result);
             }
         }
 

@@ -113,18 +113,22 @@ namespace Flashgrabber.Tests
             Settings.Default.scanSWF = true;
             Driver.CacheFile("4A1C3D2Bd01", "FLV", 600000);
             Driver.CacheFile("b.flv", "", 1000);
-            Driver.CacheFile("c.swf", "", 1000);
+            Driver.CacheFile("c.swf", "", 2000);
             string[][] orders = null;
 
             Driver.RunMain(
                 form =>
                 {
                     orders = new[] { ClickHeader(form, 1), ClickHeader(form, 1) };
+                    Driver.Get<ListView>(form, "listView").Items.Add(new ListViewItem(new[] { "none", "", "", "" }));
+                    orders = orders.Concat(new[] { ClickHeader(form, 2), ClickHeader(form, 2) }).ToArray();
                     form.Close();
                 });
 
             Assert.Equal(new[] { "4A1C3D2Bd01", "b.flv", "c.swf" }, orders[0]);
             Assert.Equal(new[] { "c.swf", "b.flv", "4A1C3D2Bd01" }, orders[1]);
+            Assert.Equal(new[] { "none", "b.flv", "c.swf", "4A1C3D2Bd01" }, orders[2]);
+            Assert.Equal(new[] { "4A1C3D2Bd01", "c.swf", "b.flv", "none" }, orders[3]);
         }
     }
 }

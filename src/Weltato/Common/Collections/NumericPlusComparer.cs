@@ -13,16 +13,16 @@ namespace Weltato.Common.Collections
         /// <returns>-1, 0 or 1.</returns>
         public override int Compare(object x, object y)
         {
-            // Tag must hold a boxed long. Any other type, or null, throws here before the sort
-            // order is checked.
-            long cx = (long)((ListViewItem.ListViewSubItem)x).Tag;
-            long cy = (long)((ListViewItem.ListViewSubItem)y).Tag;
-
             if (this.sortorder == SortOrder.None)
                 return 0;
 
             if (HasEmptyValue(x, y))
                 return CompareEmpty(x, y);
+
+            // Tag must hold a boxed long once neither subitem is empty. Any other type, or null,
+            // throws here.
+            long cx = (long)((ListViewItem.ListViewSubItem)x).Tag;
+            long cy = (long)((ListViewItem.ListViewSubItem)y).Tag;
 
             // Compares the tag value, not the visible text, so a formatted display string still
             // sorts by its number.
