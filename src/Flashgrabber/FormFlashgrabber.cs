@@ -635,7 +635,7 @@ namespace Flashgrabber
 			{
 				if (size >= ranges[i])
 				{
-					return string.Format("{0:#,##0} " + texts[i], (double) size / (double) ranges[i]);
+					return string.Format("{0:#,##0} " + texts[i], (double) size / ranges[i]);
 				}
 			}
 			return string.Format("{0} bytes", size);
@@ -761,7 +761,6 @@ namespace Flashgrabber
 		
 		void player_StatusChange(object sender, EventArgs e)
 		{
-			string s	= sender.ToString();
 		}
 
 		#region Windows Forms Designer generated code
